@@ -12,7 +12,6 @@ using ElraRix.Noah.Addon.Utilities;
 using System.Threading.Tasks;
 using ElraRix.Noah.Addon.Pre47;
 using ElraRix.Noah.Addon.V47;
-using ElraRix.Noah.Addon.Post47;
 using System.Security.Cryptography;
 
 using ElraRix.Noah.Addon.Entities;

@@ -90,6 +90,7 @@ namespace ElraRix.Noah.Addon.V47 {
         /// method returns false without loading add-on data or patient details.
         /// </summary>
         public override bool Connect(int moduleID) {
+            API.EventPublisher.Notify += new EventHandler(EventPublisher_Notify);
             ConnectRes connectResult = API.Connect(moduleID, this, false, true);
             if (connectResult == ConnectRes.Success) {
                 UpdateCurrentPatient();
