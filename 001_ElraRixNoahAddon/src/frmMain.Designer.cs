@@ -156,7 +156,6 @@ namespace ElraRix.Noah.Addon
             this.lnkSettings.Text = "Settings";
             this.lnkSettings.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(142)))), ((int)(((byte)(204)))));
             this.lnkSettings.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSettings_LinkClicked);
-            this.lnkSettings.Click += new System.EventHandler(this.lnkSettings_Click);
             // 
             // lblCertification
             // 

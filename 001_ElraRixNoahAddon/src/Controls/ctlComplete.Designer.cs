@@ -28,25 +28,24 @@ namespace ElraRix.Noah.Addon.Controls {
             this.lblStatus = new System.Windows.Forms.Label();
             this.btnHome = new System.Windows.Forms.Button();
             this.btnRenew = new System.Windows.Forms.Button();
+            this.pnlButtons = new System.Windows.Forms.Panel();
+            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // lblStatus
             // 
-            this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblStatus.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblStatus.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblStatus.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(142)))), ((int)(((byte)(204)))));
-            this.lblStatus.Location = new System.Drawing.Point(20, 20);
+            this.lblStatus.Location = new System.Drawing.Point(0, 0);
             this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Size = new System.Drawing.Size(524, 220);
+            this.lblStatus.Size = new System.Drawing.Size(564, 264);
             this.lblStatus.TabIndex = 0;
             this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // btnHome
             // 
-            this.btnHome.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.btnHome.Location = new System.Drawing.Point(162, 262);
+            this.btnHome.Location = new System.Drawing.Point(20, 12);
             this.btnHome.Name = "btnHome";
             this.btnHome.Size = new System.Drawing.Size(110, 27);
             this.btnHome.TabIndex = 1;
@@ -56,8 +55,7 @@ namespace ElraRix.Noah.Addon.Controls {
             // 
             // btnRenew
             // 
-            this.btnRenew.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.btnRenew.Location = new System.Drawing.Point(292, 262);
+            this.btnRenew.Location = new System.Drawing.Point(140, 12);
             this.btnRenew.Name = "btnRenew";
             this.btnRenew.Size = new System.Drawing.Size(110, 27);
             this.btnRenew.TabIndex = 2;
@@ -66,16 +64,26 @@ namespace ElraRix.Noah.Addon.Controls {
             this.btnRenew.Visible = false;
             this.btnRenew.Click += new System.EventHandler(this.btnRenew_Click);
             // 
+            // pnlButtons
+            // 
+            this.pnlButtons.Controls.Add(this.btnRenew);
+            this.pnlButtons.Controls.Add(this.btnHome);
+            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlButtons.Location = new System.Drawing.Point(0, 264);
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Size = new System.Drawing.Size(564, 50);
+            this.pnlButtons.TabIndex = 3;
+            // 
             // ctlComplete
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.Controls.Add(this.btnRenew);
-            this.Controls.Add(this.btnHome);
             this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.pnlButtons);
             this.Name = "ctlComplete";
             this.Size = new System.Drawing.Size(564, 314);
+            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -85,5 +93,6 @@ namespace ElraRix.Noah.Addon.Controls {
         private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.Button btnHome;
         private System.Windows.Forms.Button btnRenew;
+        private System.Windows.Forms.Panel pnlButtons;
     }
 }

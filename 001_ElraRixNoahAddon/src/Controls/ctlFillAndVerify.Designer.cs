@@ -245,8 +245,7 @@ namespace ElraRix.Noah.Addon.Controls {
             // 
             // ctlFillAndVerify
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.Controls.Add(this.btnContinue);
             this.Controls.Add(this.lblMessage);

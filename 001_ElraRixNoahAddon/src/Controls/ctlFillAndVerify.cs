@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using ElraRix.Noah.Addon.Common.Entities;
 
@@ -54,7 +55,10 @@ namespace ElraRix.Noah.Addon.Controls {
                 hcp = value;
                 lblHCP.Text = value == null
                     ? "No provider selected"
-                    : $"{value.FirstName} {value.LastName}\r\n{value.Title}\r\n{value.BusinessName}\r\n{value.Address1} {value.Address2}\r\n{value.City} {value.State} {value.Zip}\r\n{value.Phone}\r\n{value.Email}";
+                    : string.Join("\r\n", new[] {
+                        $"{value.FirstName} {value.LastName}", value.Title, value.BusinessName, $"{value.Address1} {value.Address2}",
+                        $"{value.City} {value.State} {value.Zip}", value.Phone, value.Email
+                    }.Where(line => !string.IsNullOrWhiteSpace(line)));
             }
         }
 
