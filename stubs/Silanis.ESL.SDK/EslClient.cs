@@ -8,7 +8,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 
 namespace Silanis.ESL.SDK
 {
@@ -215,7 +214,7 @@ namespace Silanis.ESL.SDK
             var message = string.Empty;
             if (request.HttpMethod == "POST")
             {
-                var action = HttpUtility.ParseQueryString(new StreamReader(request.InputStream).ReadToEnd())["action"];
+                var action = new StreamReader(request.InputStream).ReadToEnd().Split('&').FirstOrDefault(p => p.StartsWith("action="))?.Substring(7);
                 lock (Sync)
                 {
                     var missing = mySignatures.SelectMany(s => s.Fields).FirstOrDefault(f => f.Required && string.IsNullOrEmpty(f.Value));
