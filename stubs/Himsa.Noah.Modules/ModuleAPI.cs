@@ -208,8 +208,10 @@ namespace Himsa.Noah.Modules
         void Watch()
         {
             string[] names;
+            ICallbackHandler callbacks;
             lock (HostFile.Sync)
             {
+                callbacks = handler; // a notification below may disconnect us
                 XElement root;
                 try
                 {
@@ -238,7 +240,7 @@ namespace Himsa.Noah.Modules
             {
                 if (!Enum.TryParse(name, out NotificationType type))
                     continue;
-                if (type == NotificationType.ExitNoah && !handler.AcceptToDisconnect())
+                if (type == NotificationType.ExitNoah && !callbacks.AcceptToDisconnect())
                     continue;
                 EventPublisher.Raise(this, new NotifyEventArgs(type));
             }
