@@ -36,7 +36,6 @@ namespace ElraRix.Noah.Addon
             this.lstHCPs.Size = new System.Drawing.Size(330, 260);
             this.lstHCPs.TabIndex = 0;
             this.lstHCPs.SelectedIndexChanged += new System.EventHandler(this.lstHCPs_SelectedIndexChanged);
-            this.lstHCPs.DoubleClick += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnAdd
             // 
