@@ -432,7 +432,9 @@ namespace ElraRix.Noah.Addon
             //Fill
 
             ctlWait1.SetData(e.Patient, e.HCP);
+            ctlWait1.MouseUp -= CtlWait1_MouseUp;
             ctlWait1.MouseUp += CtlWait1_MouseUp;
+            ctlWait1.PreviewKeyDown -= CtlWait1_PreviewKeyDown;
             ctlWait1.PreviewKeyDown += CtlWait1_PreviewKeyDown;
             GotoWait();
 

@@ -190,7 +190,7 @@ namespace ElraRix.Noah.Addon.Pre47
         public override bool Connect(int moduleID)
         {
             // The handler is attached before connecting so notifications raised during the connect
-            // call are not missed.
+            // call are not missed, and detached again when the connect fails.
             API.EventPublisher.Notify += EventPublisher_Notify;
             ConnectRes connectRes = API.Connect(moduleID, this, false, true);
             if (connectRes == ConnectRes.NoError)
@@ -222,6 +222,7 @@ namespace ElraRix.Noah.Addon.Pre47
                 return true;
             }
 
+            API.EventPublisher.Notify -= EventPublisher_Notify;
             return false;
         }
 

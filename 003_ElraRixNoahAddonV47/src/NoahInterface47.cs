@@ -115,6 +115,7 @@ namespace ElraRix.Noah.Addon.V47 {
 
                 return true;
             } else {
+                API.EventPublisher.Notify -= new EventHandler(EventPublisher_Notify);
                 return false;
             }
         }

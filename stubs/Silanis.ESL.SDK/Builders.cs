@@ -117,6 +117,7 @@ namespace Silanis.ESL.SDK.Builder
         {
             field.Required = validator.IsRequired;
             field.ErrorMessage = validator.ErrorMessage;
+            field.Pattern = validator.Pattern;
             return this;
         }
 
@@ -127,8 +128,9 @@ namespace Silanis.ESL.SDK.Builder
     {
         internal bool IsRequired { get; private set; }
         internal string ErrorMessage { get; private set; }
+        internal string Pattern { get; private set; }
 
-        public static FieldValidatorBuilder Regex(string pattern) => new FieldValidatorBuilder();
+        public static FieldValidatorBuilder Regex(string pattern) => new FieldValidatorBuilder { Pattern = pattern };
         public FieldValidatorBuilder Required() { IsRequired = true; return this; }
         public FieldValidatorBuilder WithErrorMessage(string message) { ErrorMessage = message; return this; }
     }

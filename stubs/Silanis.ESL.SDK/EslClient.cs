@@ -1,12 +1,14 @@
 // Stand-in for the e-signing SDK's client and its online service, in this process: packages are
 // kept in memory, and the signer's page (Sign / Decline) is served by an HttpListener at the host
-// that AuthenticationClient is given. Each signing link it makes is written to the console.
+// that AuthenticationClient is given. Each signing link it makes is written to the console. Sign
+// is refused while a field is missing its required value or fails its validation pattern.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Silanis.ESL.SDK
@@ -217,13 +219,14 @@ namespace Silanis.ESL.SDK
                 var action = new StreamReader(request.InputStream).ReadToEnd().Split('&').FirstOrDefault(p => p.StartsWith("action="))?.Substring(7);
                 lock (Sync)
                 {
-                    var missing = mySignatures.SelectMany(s => s.Fields).FirstOrDefault(f => f.Required && string.IsNullOrEmpty(f.Value));
+                    var invalid = mySignatures.SelectMany(s => s.Fields).FirstOrDefault(f => string.IsNullOrEmpty(f.Value)
+                        ? f.Required : f.Pattern != null && !Regex.IsMatch(f.Value, f.Pattern));
                     if (package.Status != DocumentPackageStatus.SENT)
                         message = $"The package is {package.Status}.";
                     else if (action == "decline")
                         package.Status = DocumentPackageStatus.DECLINED;
-                    else if (action == "sign" && missing != null)
-                        message = missing.ErrorMessage ?? $"{missing.Name} is required.";
+                    else if (action == "sign" && invalid != null)
+                        message = invalid.ErrorMessage ?? $"{invalid.Name} is required or not valid.";
                     else if (action == "sign")
                     {
                         foreach (var signature in mySignatures)

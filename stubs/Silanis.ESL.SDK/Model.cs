@@ -48,6 +48,7 @@ namespace Silanis.ESL.SDK
         public double Height { get; internal set; }
         internal bool Required { get; set; }
         internal string ErrorMessage { get; set; }
+        internal string Pattern { get; set; }
     }
 
     public class Signature

@@ -76,6 +76,8 @@ namespace ElraRix.Noah.Addon.Tests
                 foreach (var pair in expected)
                     Assert.Equal(pair.Value is DateTime date ? date.ToString("MM-dd-yyyy") : pair.Value, fields[pair.Key]);
                 Assert.Contains("12 Harbor Lane Apt 4", new WebClient().DownloadString(received.SigningUrl));
+                var signed = new WebClient().UploadValues(received.SigningUrl, new NameValueCollection { ["action"] = "sign" });
+                Assert.Contains("COMPLETED", System.Text.Encoding.UTF8.GetString(signed));
             }
         }
 

@@ -205,7 +205,7 @@ namespace ElraRix.Noah.Addon.Controls {
                                     .WithStyle(FieldStyle.LABEL)
                                 )
                                 .WithField(FieldBuilder.Datepicker().WithStyle(FieldStyle.DATEPICKER).WithId("SigningDate").WithName("SigningDate").WithValue(DateTime.Today.ToString("MM-dd-yyyy"))
-                                    .WithValidation(FieldValidatorBuilder.Regex("MM-dd-yyyy").Required().WithErrorMessage("Please select a current or past date!"))
+                                    .WithValidation(FieldValidatorBuilder.Regex("^(0[1-9]|1[0-2])-(0[1-9]|[12][0-9]|3[01])-[0-9]{4}$").Required().WithErrorMessage("Please select a current or past date!"))
                                     .OnPage(0)
                                     .AtPosition(340, 810)
                                     .WithSize(120, 20)
