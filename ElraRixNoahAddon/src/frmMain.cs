@@ -447,7 +447,7 @@ namespace ElraRix.Noah.Addon
                 {
                     // Under OnlyOnFaulted, t.Exception is an AggregateException. Its
                     // InnerException shows only the first failure.
-                    using (var frm = new frmError(t.Exception != null ? t.Exception.InnerException : t.Exception))
+                    using (var frm = new frmError(t.Exception?.InnerException))
                     {
                         frm.ShowDialog(this);
                     }
@@ -533,7 +533,7 @@ namespace ElraRix.Noah.Addon
             {
                 Invoke((MethodInvoker)delegate
                 {
-                    using (var frm = new frmError(t.Exception != null ? t.Exception.InnerException : t.Exception))
+                    using (var frm = new frmError(t.Exception?.InnerException))
                     {
                         frm.ShowDialog(this);
                     }

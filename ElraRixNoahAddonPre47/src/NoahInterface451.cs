@@ -91,7 +91,7 @@ namespace ElraRix.Noah.Addon.Pre47
             using (var registrationData = new RegistrationData
             {
                 ModuleName = moduleName,
-                ModuleCategory = (short)2,
+                ModuleCategory = 2,
                 ExePath = exePath,
                 ManufacturerId = 208,
                 ManufacturerModuleId = moduleID,
@@ -103,21 +103,21 @@ namespace ElraRix.Noah.Addon.Pre47
                  {
                      new Himsa.Noah.Modules.Registration.DataType
                      {
-                          DataTypeCode = (Int16)1,
-                          DataFmtStd= (Int16)100
+                          DataTypeCode = 1,
+                          DataFmtStd= 100
                      }
                  },
                 ActionShow = new List<Himsa.Noah.Modules.Registration.DataType>
                      {
                               new Himsa.Noah.Modules.Registration.DataType
                                    {
-                                       DataTypeCode = (Int16)1,
-                                       DataFmtStd= (Int16)100
+                                       DataTypeCode = 1,
+                                       DataFmtStd= 100
                                     },
                               new Himsa.Noah.Modules.Registration.DataType
                                    {
-                                      DataTypeCode = (Int16)1,
-                                      DataFmtStd= (Int16)200
+                                      DataTypeCode = 1,
+                                      DataFmtStd= 200
                                    }
                      },
                 Protocols = null,
@@ -253,12 +253,12 @@ namespace ElraRix.Noah.Addon.Pre47
 
     public override int AddJournalAction(byte[] pdf, string description, string body)
         {
-            var action1 = new global::Himsa.Noah.Modules.Action
+            var action1 = new Himsa.Noah.Modules.Action
             {
                 DataType = new Himsa.Noah.Modules.DataType
                 {
-                    Code = (Int16)256,
-                    Format = (Int16)100,
+                    Code = 256,
+                    Format = 100,
                     FormatExt = 0,
                 },
                 Description = description,

@@ -143,7 +143,7 @@ namespace ElraRix.Noah.Addon.V47 {
                 // instance instead of touching the disposed one.
                 ModuleAPI temp = api;
                 api = null;
-                ((IDisposable)temp).Dispose();
+                temp.Dispose();
             }
         }
 
@@ -189,25 +189,25 @@ namespace ElraRix.Noah.Addon.V47 {
                     new Himsa.Noah.Modules.Registration.DataType() {
                         // Make and Show both register data type 1 with format 100; Show also
                         // registers format 200.
-                        DataTypeCode = (short)1,
-                        DataFmtStd = (short)100,
+                        DataTypeCode = 1,
+                        DataFmtStd = 100,
                     }
                 },
                 ActionShow = new List<Himsa.Noah.Modules.Registration.DataType>() {
                     new Himsa.Noah.Modules.Registration.DataType() {
-                        DataTypeCode = (short)1,
-                        DataFmtStd = (short)100,
+                        DataTypeCode = 1,
+                        DataFmtStd = 100,
                     },
                     new Himsa.Noah.Modules.Registration.DataType() {
-                        DataTypeCode = (short)1,
-                        DataFmtStd = (short)200,
+                        DataTypeCode = 1,
+                        DataFmtStd = 200,
                     }
                 },
                 Protocols = null,
                 ModuleAlias = new List<Himsa.Noah.Modules.Registration.ModuleAlias>() {
                     new Himsa.Noah.Modules.Registration.ModuleAlias() {
                         // The alias points at module 1 of the same manufacturer ID used above.
-                        ManufacturerId = (short)208,
+                        ManufacturerId = 208,
                         ModuleId = 1,
                     },
                 },
@@ -264,8 +264,8 @@ namespace ElraRix.Noah.Addon.V47 {
 
             ActionEntity action = new ActionEntity {
                 DataType = new DataType {
-                    Code = (short)256,
-                    Format = (short)100,
+                    Code = 256,
+                    Format = 100,
                     FormatExt = 0,
                 },
                 Description = description,
