@@ -78,14 +78,14 @@ namespace ElraRix.Noah.Addon
                     try
                     {
                         
-                        //Get the first patient index
-                        int PatientIndex;
+                        //Get the first patient
+                        int PatientId;
 
                         int[] SearchFields = null;
-                        int ModuleId = 0;
+                        int LockedByUserId;
                         // With no patient open, this asks the host to choose one. Both failure
                         // paths queue Close instead of closing while Load is still running.
-                        if ((API.SetPatientByInfo(SearchFields, out PatientIndex, out ModuleId)))
+                        if ((API.SetPatientByInfo(SearchFields, out PatientId, out LockedByUserId)))
                         {
                             ctlFillAndVerify1.Patient = API.CurrentPatient;
                         }
@@ -143,9 +143,9 @@ namespace ElraRix.Noah.Addon
                 {
                     case DialogResult.OK:
                         var hcp = new HCP();
-                        using (var ofm = new frmEditHCP(API, hcp))
+                        using (var frm = new frmEditHCP(API, hcp))
                         {
-                            if (ofm.ShowDialog(this) == DialogResult.OK)
+                            if (frm.ShowDialog(this) == DialogResult.OK)
                             {
                                 try
                                 {
@@ -300,11 +300,11 @@ namespace ElraRix.Noah.Addon
                 // after the disconnect.
                 api.Notify -= EventPublisher_Notify;
                 api.Disconnect();
-                var a = api;
+                var apiToDispose = api;
                 // The field is cleared before Dispose, so API never returns a disposed instance. A
                 // second call, such as FormClosing after ExitNoah, does nothing.
                 api = null;
-                a.Dispose();
+                apiToDispose.Dispose();
             }
         }
 

@@ -42,14 +42,13 @@ namespace ElraRix.Noah.Addon.Pre47
         public override ManufacturerSetup[] GetManufacturerSetup(int manufacturerID, string[] keys)
         {
             var list = new List<ManufacturerSetup>();
-            var array = API.GetManufacturerSetup(manufacturerID, keys);
+            var hostSetups = API.GetManufacturerSetup(manufacturerID, keys);
             // A null or empty host result gives an empty array, never null.
-            if ((array != null) && (array.Length != 0))
+            if ((hostSetups != null) && (hostSetups.Length != 0))
             {
-                foreach (var val in array)
+                foreach (var hostSetup in hostSetups)
                 {
-                    var val2 = new ManufacturerSetup(val.ManufacturerID, val.Key, val.Data);
-                    list.Add(val2);
+                    list.Add(new ManufacturerSetup(hostSetup.ManufacturerID, hostSetup.Key, hostSetup.Data));
                 }
             }
             return list.ToArray();
@@ -58,8 +57,8 @@ namespace ElraRix.Noah.Addon.Pre47
         public override void PutManufacturerSetup(ManufacturerSetup setup)
         {
             // The common entity is copied into the host's type and sent as a one-element batch.
-            var sett = new Himsa.Noah.Modules.ManufacturerSetup(setup.ManufacturerID, setup.Key, setup.Data);
-            API.PutManufacturerSetup(new Himsa.Noah.Modules.ManufacturerSetup[] { sett });
+            var hostSetup = new Himsa.Noah.Modules.ManufacturerSetup(setup.ManufacturerID, setup.Key, setup.Data);
+            API.PutManufacturerSetup(new Himsa.Noah.Modules.ManufacturerSetup[] { hostSetup });
         }
 
         public override void DeleteManufacturerSetup(int manufacturerID, string key)
@@ -78,8 +77,7 @@ namespace ElraRix.Noah.Addon.Pre47
             if (result)
             {
                 UpdateCurrentPatient();
-                var e = new NoahNotifyEventArgs(NoahNotificationType.SwitchPatient);
-                DoNotify(e);
+                DoNotify(new NoahNotifyEventArgs(NoahNotificationType.SwitchPatient));
             }
             return result;
         }
@@ -156,8 +154,7 @@ namespace ElraRix.Noah.Addon.Pre47
 
                 // Every host notification is forwarded, not just patient switches. Events that are
                 // not NotifyEventArgs are dropped.
-                var newArguments = new NoahNotifyEventArgs(args.Notification);
-                DoNotify(newArguments);
+                DoNotify(new NoahNotifyEventArgs(args.Notification));
             }
         }
         private void UpdateCurrentPatient()
@@ -253,7 +250,7 @@ namespace ElraRix.Noah.Addon.Pre47
 
     public override int AddJournalAction(byte[] pdf, string description, string body)
         {
-            var action1 = new Himsa.Noah.Modules.Action
+            var action = new Himsa.Noah.Modules.Action
             {
                 DataType = new Himsa.Noah.Modules.DataType
                 {
@@ -266,11 +263,10 @@ namespace ElraRix.Noah.Addon.Pre47
             };
 
             // The body is encoded as ASCII, so any character outside that range is stored as '?'.
-            action1.SetPublicData(System.Text.Encoding.ASCII.GetBytes(body));
+            action.SetPublicData(System.Text.Encoding.ASCII.GetBytes(body));
             // The action goes into the current session. The returned id is the host's id for the
             // new journal entry.
-            var actionId = API.CurrentSession.Actions.Add(action1);
-            return actionId;
+            return API.CurrentSession.Actions.Add(action);
         }
     }
 }

@@ -51,8 +51,7 @@ namespace ElraRix.Noah.Addon.V47 {
                     UpdateCurrentPatient();
                 }
 
-                NoahNotifyEventArgs noahArgs = new NoahNotifyEventArgs(notifyNoah.Notification);
-                this.DoNotify(noahArgs);
+                this.DoNotify(new NoahNotifyEventArgs(notifyNoah.Notification));
             }
         }
 
@@ -141,9 +140,9 @@ namespace ElraRix.Noah.Addon.V47 {
 
                 // The field is cleared before disposing so later access through API starts a fresh
                 // instance instead of touching the disposed one.
-                ModuleAPI temp = api;
+                ModuleAPI apiToDispose = api;
                 api = null;
-                temp.Dispose();
+                apiToDispose.Dispose();
             }
         }
 
@@ -154,8 +153,7 @@ namespace ElraRix.Noah.Addon.V47 {
             // A null or empty result from the API gives an empty array, never null.
             if ((setup != null) && (setup.Length > 0)) {
                 foreach (Himsa.Noah.Modules.ManufacturerSetup s in setup) {
-                    ManufacturerSetup item = new ManufacturerSetup(s.ManufacturerID, s.Key, s.Data);
-                    setupList.Add(item);
+                    setupList.Add(new ManufacturerSetup(s.ManufacturerID, s.Key, s.Data));
                 }
             }
 
@@ -168,8 +166,8 @@ namespace ElraRix.Noah.Addon.V47 {
 
         public override void PutManufacturerSetup(ManufacturerSetup setup) {
             // Copies the setup into the API's own type and writes it as a one-element batch.
-            Himsa.Noah.Modules.ManufacturerSetup temp = new Himsa.Noah.Modules.ManufacturerSetup(setup.ManufacturerID, setup.Key, setup.Data);
-            API.PutManufacturerSetup(new Himsa.Noah.Modules.ManufacturerSetup[] { temp });
+            Himsa.Noah.Modules.ManufacturerSetup hostSetup = new Himsa.Noah.Modules.ManufacturerSetup(setup.ManufacturerID, setup.Key, setup.Data);
+            API.PutManufacturerSetup(new Himsa.Noah.Modules.ManufacturerSetup[] { hostSetup });
         }
 
         public override void RegisterWithNoah(string moduleName, string version, short moduleID, string exePath) {
@@ -233,8 +231,7 @@ namespace ElraRix.Noah.Addon.V47 {
 
                 // Raises ConnectPatient itself so listeners see the same event as when the system
                 // connects a patient.
-                NoahNotifyEventArgs args = new NoahNotifyEventArgs(NoahNotificationType.ConnectPatient);
-                this.DoNotify(args);
+                this.DoNotify(new NoahNotifyEventArgs(NoahNotificationType.ConnectPatient));
             }
 
             return result;

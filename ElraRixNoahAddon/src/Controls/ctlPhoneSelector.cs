@@ -51,10 +51,7 @@ namespace ElraRix.Noah.Addon.Controls
             /// </summary>
             public override bool Equals(object obj)
             {
-                return (this != null) 
-                    && (obj != null) 
-                    && (obj is Phone) 
-                    && (this.Number == (obj as Phone).Number);
+                return obj is Phone other && Number == other.Number;
             }
 
             public override int GetHashCode()
