@@ -91,7 +91,7 @@ namespace ElraRix.Noah.Addon.Pre47
                 ModuleName = moduleName,
                 ModuleCategory = 2,
                 ExePath = exePath,
-                ManufacturerId = 208,
+                ManufacturerId = AddonData.ManufacturerID,
                 ManufacturerModuleId = moduleID,
                 ButtonDLLPath = exePath,
                 HelpPath = string.Empty,
@@ -123,7 +123,7 @@ namespace ElraRix.Noah.Addon.Pre47
                      {
                          new Himsa.Noah.Modules.Registration.ModuleAlias
                              {
-                                   ManufacturerId = 208,
+                                   ManufacturerId = AddonData.ManufacturerID,
                                    ModuleId = 1
                              }
                      },

@@ -177,7 +177,7 @@ namespace ElraRix.Noah.Addon.V47 {
                 ModuleName = moduleName,
                 ModuleCategory = 2,
                 ExePath = exePath,
-                ManufacturerId = 208,
+                ManufacturerId = AddonData.ManufacturerID,
                 ManufacturerModuleId = moduleID,
                 ButtonDLLPath = exePath,
                 HelpPath = string.Empty,
@@ -205,7 +205,7 @@ namespace ElraRix.Noah.Addon.V47 {
                 ModuleAlias = new List<Himsa.Noah.Modules.Registration.ModuleAlias>() {
                     new Himsa.Noah.Modules.Registration.ModuleAlias() {
                         // The alias points at module 1 of the same manufacturer ID used above.
-                        ManufacturerId = 208,
+                        ManufacturerId = AddonData.ManufacturerID,
                         ModuleId = 1,
                     },
                 },

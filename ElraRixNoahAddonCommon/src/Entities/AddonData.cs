@@ -14,7 +14,7 @@ namespace ElraRix.Noah.Addon.Common.Entities
     /// </summary>
     public class AddonData
     {
-        const int ManufacturerID = 208;
+        public const int ManufacturerID = 208;
         const string DoctorKeyPrefix = "HCP.";
         const string LastUsedKey = "LastUsedID";
         const string SkipWelcomeScreenKey = "SkipWelcomeScreen";
