@@ -55,7 +55,7 @@ namespace ElraRix.Noah.Addon
             ctlWait1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             ctlWait1.BringToFront();
 
-            // dock ctlCertification
+            // dock the signing and outcome pages
             ctlSignAndSubmit1.Dock = DockStyle.Fill;
             ctlComplete1.Dock = DockStyle.Fill;
             GotoFillAndVerify();
